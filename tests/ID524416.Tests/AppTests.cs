@@ -1,9 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Controls;
 using Microsoft.Phone.Controls;
 using Support.ViewModels;
+using Telerik.Windows.Controls;
 using Xunit;
 
 namespace ID524416.Tests
@@ -25,6 +27,19 @@ namespace ID524416.Tests
             Assert.IsType<MainPage>(this.app.RootFrame.Content);
             Assert.Same(this.app.RootFrame, this.app.RootVisual);
             Assert.Equal(new[] { "Color", "Grayscale", "Edge", "Sepia", "Glow" }, ((StackPanel)this.Shown).Children.Select(b => ((Button)b).Content));
+        }
+
+        [Fact]
+        public void EachButtonOpensItsEffectsSlideViewWithEveryPictureInOrder()
+        {
+            foreach (Button button in ((StackPanel)this.Shown).Children.ToList())
+            {
+                button.Tap();
+                List<string> sources = ((RadSlideView)this.Shown).Slides.Select(s => ((Image)s).Source).ToList();
+                Assert.Equal("ID524416." + button.Content + "SlideView", this.app.RootFrame.Content.GetType().FullName);
+                Assert.Equal(new MainImageViewModel().Images.Select(i => "/Images/" + button.Content + "/" + i.Title + ".jpg"), sources);
+                Assert.All(sources, s => Assert.True(File.Exists(AppContext.BaseDirectory + s)));
+            }
         }
 
         [Fact]
